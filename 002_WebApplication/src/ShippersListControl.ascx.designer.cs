@@ -1,0 +1,4 @@
+public partial class Controls_ShippersListControl
+{
+    protected global::System.Web.UI.WebControls.Repeater rptShippers;
+}
