@@ -30,9 +30,9 @@ public class PageTests
         return Encoding.UTF8.GetString(client.UploadValues(Url, form));
     }
 
-    private static void AssertRows(int pageIndex, string page)
+    private void AssertRows(int pageIndex, string page)
     {
-        Assert.Equal(new BLL.Shippers().GetPageList(pageIndex).Select(s => "hfShippers\" value=\"" + s.ShipperID), Regex.Matches(page, "hfShippers\" value=\"\\d+").Cast<Match>().Select(m => m.Value));
+        Assert.Equal(bll.GetPageList(pageIndex).Select(s => "hfShippers\" value=\"" + s.ShipperID), Regex.Matches(page, "hfShippers\" value=\"\\d+").Cast<Match>().Select(m => m.Value));
     }
 
     [Fact]
