@@ -36,15 +36,14 @@ public class PageTests
     }
 
     [Fact]
-    public void FirstGetListsFirstPageAndGetModelFallsBackToOne()
+    public void FirstGetListsFirstPageAndBlankBoxDeletesNothing()
     {
         string page = client.DownloadString(Url);
         AssertRows(1, page);
         Assert.Contains("__doPostBack('AspNetPager1','2')", page);
-        string shown = PostBack("txtCategoryID", "x", "btnGetModel", "GetModel");
-        Model.Shippers one = bll.GetModel(1);
-        Assert.Contains(one == null ? "<p>null</p>" : "CategoryName:" + one.CompanyName, shown);
-        Assert.Contains("value=\"1\" name=\"txtCategoryID\"", shown);
+        int before = bll.GetCount();
+        Assert.Contains("<p>failed!</p>", PostBack("txtCategoryID", "", "btnDelete", "Delete"));
+        Assert.Equal(before, bll.GetCount());
     }
 
     [Fact]

@@ -16,10 +16,8 @@ namespace WebApplication
 				}
 				catch
 				{
-					// Falls back to 1 and writes it back, so the box shows the number actually
-					// used.
-					this.txtCategoryID.Text = "1";
-					return 1;
+					// No shipper has number 0, so such text finds, changes and deletes nothing.
+					return 0;
 				}
 			}
 		}
