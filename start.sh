@@ -2,15 +2,15 @@
 # Installs what is missing, loads the database, builds and serves the site; run as root, again to restart it.
 set -e
 cd "$(dirname "$0")"
-root=$PWD/002_WebApplication/src
+root=$PWD/WebApplication/src
 pkgs="mono-devel postgresql mono-fastcgi-server4 nginx-light curl"
 dpkg -s $pkgs >/dev/null 2>&1 || { apt-get update; DEBIAN_FRONTEND=noninteractive apt-get install -y $pkgs; }
 pg_ctlcluster 15 main start 2>/dev/null || pg_ctlcluster 15 main status >/dev/null
 sql() { su postgres -c "psql -tAc \"$1\""; }
 [ "$(sql "SELECT 1 FROM pg_roles WHERE rolname = 'shippers'")" = 1 ] || sql "CREATE ROLE shippers LOGIN PASSWORD 'shippers'"
 [ "$(sql "SELECT 1 FROM pg_database WHERE datname = 'shippers'")" = 1 ] || sql "CREATE DATABASE shippers OWNER shippers"
-PGPASSWORD=shippers psql -h 127.0.0.1 -U shippers -d shippers -q -f 001_BLL/schema.sql
-dotnet build 002_WebApplication
+PGPASSWORD=shippers psql -h 127.0.0.1 -U shippers -d shippers -q -f BLL/schema.sql
+dotnet build WebApplication
 pkill -f fastcgi-mono-server4 && sleep 2 || true
 pkill -f "nginx -c /tmp/shippers-nginx.conf" || true
 cat > /tmp/shippers-nginx.conf <<CONF
