@@ -37,26 +37,26 @@ namespace BLL
         /// <summary>
         /// 删除一条数据
         /// </summary>
-        public bool Delete(int OrderID)
+        public bool Delete(int ShipperID)
         {
 
-            return dal.Delete(OrderID);
+            return dal.Delete(ShipperID);
         }
 
         /// <summary>
         /// 是否存在该记录
         /// </summary>
-        public bool Exists(int OrderID)
+        public bool Exists(int ShipperID)
         {
-            return dal.Exists(OrderID);
+            return dal.Exists(ShipperID);
         }
 
         /// <summary>
         /// 得到一个对象实体
         /// </summary>
-        public Model.Shippers GetModel(int OrderID)
+        public Model.Shippers GetModel(int ShipperID)
         {
-            return dal.GetModel(OrderID);
+            return dal.GetModel(ShipperID);
         }
         /// <summary>
         /// 获得数据列表
